@@ -67,8 +67,7 @@ namespace DrawMethod_FBT_ZT_CT_N
                     Tools.AddXData(solidID, item.Key, item.Value.ToString());
                 }
 
-                var conv = new WebColorConverter();
-                Color color = (Color)conv.ConvertFromString(s["color"]);
+                Color color = (Color)new WebColorConverter().ConvertFromString(s["color"]);
                 Tools.SetObjectColor(solidID, color.R, color.G, color.B);
             });
         }
